@@ -54,7 +54,7 @@ public sealed class ImportSummary
 
     public List<string> Warnings => this.warnings;
 
-    private readonly List<PersonInfo> records = new List<PersonInfo>();
+    private readonly List<ContactCard> records = new List<ContactCard>();
 
-    public List<PersonInfo> Records => this.records;
+    public List<ContactCard> Records => this.records;
 }
